@@ -24,6 +24,8 @@ public class EikthyrDropDeerTests
         Die("Boar");
         prefab.name = "Boar";
         Die("Eikthyr");
+        ZNetScene.instance = null;
+        Die("Eikthyr");
         Assert.Empty(drops);
     }
 }

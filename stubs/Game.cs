@@ -1,4 +1,4 @@
-// Plain stand-ins for BepInEx and the game: only what this project calls.
+// Plain stand-ins for BepInEx and the game.
 using System.Collections.Generic;
 using UnityEngine;
 

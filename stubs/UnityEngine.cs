@@ -1,4 +1,4 @@
-// Plain stand-in for the Unity engine: only what this project calls.
+// Plain stand-in for the Unity engine.
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
