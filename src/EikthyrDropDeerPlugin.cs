@@ -55,7 +55,7 @@ namespace EikthyrDropDeer
                 // Each piece lands within half a unit of the death point on both horizontal axes
                 // and half a unit above it.
                 Vector3 offset = new Vector3(UnityEngine.Random.Range(-0.5f, 0.5f), 0.5f, UnityEngine.Random.Range(-0.5f, 0.5f));
-                GameObject instance = UnityEngine.Object.Instantiate(prefab, position + offset, UnityEngine.Quaternion.identity);
+                GameObject instance = UnityEngine.Object.Instantiate(prefab, position + offset, Quaternion.identity);
                 if (instance != null)
                 {
                     instance.SetActive(true);
